@@ -33,6 +33,7 @@ namespace DALTELIO
 
 		void Start() {
 			string toSceneName = GetToSceneName();
+			InitEventHandler();
 			StartCoroutine(LoadToSceneAsync(toSceneName));
 
 		}
@@ -62,6 +63,7 @@ namespace DALTELIO
 
 			if (AdManager.Singleton.ad.isRewardedVideoReady()) {
 				AdManager.Singleton.ad.showRewardedVideo ();
+				ao.allowSceneActivation = true;
 			}else if (AdManager.Singleton.ad.isInterstitialReady ()) {
 				AdManager.Singleton.ad.showInterstitial ();
 				AdManager.Singleton.LoadRewardVideo ();

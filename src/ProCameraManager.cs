@@ -25,6 +25,7 @@ namespace DALTELIO
 		}
 
 		public void ClearCameraTarget(Transform targetTran){
+			pc.CameraTargets.RemoveAll(ct => ct.TargetTransform == targetTran);
 		}
 
 		public void RefreshCameraTargets(){
